@@ -101,12 +101,11 @@ namespace antlife
 			if(i <= h)
 				while (true)
 				{
-					// Positions run from 1 to 500, but the body stamp below writes one cell to
-					// each side. A position of 1 or 500 therefore indexes outside the 500-cell
-					// map, so the border checks in the loop rely on ants staying between 5 and
-					// 495.
-					x = PABCSystem.PABCSystem.Random(1,500);
-					y = PABCSystem.PABCSystem.Random(1,500);
+					// Positions run from 5 to 495: the body stamp below writes one cell to each
+					// side and the steering probes read three cells away, and the border checks
+					// in the loop rely on ants staying between 5 and 495.
+					x = PABCSystem.PABCSystem.Random(5,495);
+					y = PABCSystem.PABCSystem.Random(5,495);
 					antx.NullBasedArray[i - 1] = x;
 					anty.NullBasedArray[i - 1] = y;
 					map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 1].NullBasedArray[1] = 1;
