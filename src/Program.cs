@@ -444,8 +444,8 @@ namespace antlife
 							if(ii <= bh)
 								while (true)
 								{
-									// A meeting is an offset of exactly 10 on both axes, for three
-									// of the four diagonals. It sets antfun to 500, the number of
+									// A meeting is an offset of exactly 10 on both axes, on any of
+									// the four diagonals. It sets antfun to 500, the number of
 									// ticks the ant is drawn green; a repeated meeting resets the
 									// count rather than adding to it.
 									if(ii != i)
@@ -476,13 +476,13 @@ namespace antlife
 												}
 											}
 										}
-										if(anty.NullBasedArray[i - 1] + 10 <= anty.NullBasedArray[ii - 1])
+										if(anty.NullBasedArray[i - 1] - 10 >= anty.NullBasedArray[ii - 1])
 										{
-											if(anty.NullBasedArray[i - 1] + 11 > anty.NullBasedArray[ii - 1])
+											if(anty.NullBasedArray[i - 1] - 11 < anty.NullBasedArray[ii - 1])
 											{
-												if(antx.NullBasedArray[i - 1] - 10 >= antx.NullBasedArray[ii - 1])
+												if(antx.NullBasedArray[i - 1] + 10 <= antx.NullBasedArray[ii - 1])
 												{
-													if(antx.NullBasedArray[i - 1] - 11 < antx.NullBasedArray[ii - 1])
+													if(antx.NullBasedArray[i - 1] + 11 > antx.NullBasedArray[ii - 1])
 													{
 														antfun.NullBasedArray[i - 1] = 500;
 													}
