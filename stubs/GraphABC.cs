@@ -25,14 +25,15 @@ namespace GraphABC
 				Canvas.SetPixel(x, y, color);
 		}
 		
-		// Black text on white, its top left corner at (x, y).
+		// Black text on white, its top left corner at (x, y). The white box is one pixel wider
+		// than measured, as the drawn text reaches one pixel past it.
 		public static void TextOut(int x, int y, string s)
 		{
 			lock (Canvas)
 				using (var g = Graphics.FromImage(Canvas))
 				{
 					var size = g.MeasureString(s, Control.DefaultFont);
-					g.FillRectangle(Brushes.White, x, y, size.Width, size.Height);
+					g.FillRectangle(Brushes.White, x, y, size.Width + 1, size.Height);
 					g.DrawString(s, Control.DefaultFont, Brushes.Black, x, y);
 				}
 		}
