@@ -233,8 +233,8 @@ namespace antlife
 							if(antx.NullBasedArray[i - 1] <= 495)
 							{
 								// Probes two cells away steer the ant towards open ground (state
-								// 5). The checks run in order and later ones overwrite earlier
-								// ones, so the y-axis probes end up writing x.
+								// 5): the x-axis probes set x and the y-axis probes set y, and a
+								// later check overwrites an earlier one.
 								if(map.NullBasedArray[antx.NullBasedArray[i - 1] + 2 - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 1].NullBasedArray[1] == 5)
 								{
 									x = 1;
@@ -251,14 +251,14 @@ namespace antlife
 							{
 								if(map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] + 2 - 1].NullBasedArray[1] == 5)
 								{
-									x = 1;
+									y = 1;
 								}
 							}
 							if(anty.NullBasedArray[i - 1] >= 5)
 							{
 								if(map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 2 - 1].NullBasedArray[1] == 5)
 								{
-									x = -1;
+									y = -1;
 								}
 							}
 							// When all four probes see open ground no direction is preferred, so x
@@ -288,14 +288,14 @@ namespace antlife
 							{
 								if(map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] + 3 - 1].NullBasedArray[1] == 5)
 								{
-									x = 1;
+									y = 1;
 								}
 							}
 							if(anty.NullBasedArray[i - 1] >= 5)
 							{
 								if(map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 3 - 1].NullBasedArray[1] == 5)
 								{
-									x = -1;
+									y = -1;
 								}
 							}
 							if(map.NullBasedArray[antx.NullBasedArray[i - 1] + 3 - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 1].NullBasedArray[1] >= 5 && map.NullBasedArray[antx.NullBasedArray[i - 1] - 3 - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 1].NullBasedArray[1] >= 5 && map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] + 3 - 1].NullBasedArray[1] >= 5 && map.NullBasedArray[antx.NullBasedArray[i - 1] - 1].NullBasedArray[anty.NullBasedArray[i - 1] - 3 - 1].NullBasedArray[1] >= 5)
