@@ -150,23 +150,23 @@ namespace antlife
 									switch(map.NullBasedArray[i - 1].NullBasedArray[ii - 1].NullBasedArray[1])
 									{
 										case 1:
-											GraphABC.GraphABC.SetPixel(i,ii,System.Drawing.Color.Black);
+											GraphABC.GraphABC.SetPixel(i,ii,Color.Black);
 											break;
 										
 										case 2:
-											GraphABC.GraphABC.SetPixel(i,ii,System.Drawing.Color.Red);
+											GraphABC.GraphABC.SetPixel(i,ii,Color.Red);
 											break;
 										
 										case 3:
-											GraphABC.GraphABC.SetPixel(i,ii,System.Drawing.Color.White);
+											GraphABC.GraphABC.SetPixel(i,ii,Color.White);
 											break;
 										
 										case 4:
-											GraphABC.GraphABC.SetPixel(i,ii,System.Drawing.Color.Green);
+											GraphABC.GraphABC.SetPixel(i,ii,Color.Green);
 											break;
 										
 										case 5:
-											GraphABC.GraphABC.SetPixel(i,ii,System.Drawing.Color.Firebrick);
+											GraphABC.GraphABC.SetPixel(i,ii,Color.Firebrick);
 											break;
 									}
 								}
@@ -194,23 +194,23 @@ namespace antlife
 										case 1:
 											// The memory panel is drawn 620 pixels to the right of
 											// the field, beside the text column at 512.
-											GraphABC.GraphABC.SetPixel(i + 620,ii,System.Drawing.Color.Green);
+											GraphABC.GraphABC.SetPixel(i + 620,ii,Color.Green);
 											break;
 										
 										case 2:
-											GraphABC.GraphABC.SetPixel(i + 620,ii,System.Drawing.Color.Lime);
+											GraphABC.GraphABC.SetPixel(i + 620,ii,Color.Lime);
 											break;
 										
 										case 3:
-											GraphABC.GraphABC.SetPixel(i + 620,ii,System.Drawing.Color.Red);
+											GraphABC.GraphABC.SetPixel(i + 620,ii,Color.Red);
 											break;
 										
 										case 4:
-											GraphABC.GraphABC.SetPixel(i + 620,ii,System.Drawing.Color.White);
+											GraphABC.GraphABC.SetPixel(i + 620,ii,Color.White);
 											break;
 										
 										case 5:
-											GraphABC.GraphABC.SetPixel(i + 620,ii,System.Drawing.Color.Black);
+											GraphABC.GraphABC.SetPixel(i + 620,ii,Color.Black);
 											break;
 									}
 								}
